@@ -101,7 +101,7 @@ public class OneStoreIAPManager : MonoBehaviour
         }
     }
 
-    private void Destroy()
+    private void OnDestroy()
     {
         if (onestoreIapManager != null)
         {

@@ -88,6 +88,10 @@ namespace SLua
                  //sluamakelist_facebook
          Lua_Facebook_Unity_FB.reg,
          Lua_Online_GameCenterLogin.reg,
+         Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule.reg,
+         LuaUnityEvent_int_string.reg,
+         LuaUnityEvent_UnityEngine_UI_Extensions_ScrollRectSnapEndEventStruct.reg,
+         LuaUnityEvent_UnityEngine_UI_Extensions_ReorderableList_ReorderableListEventStruct.reg,
      };
      
      return list;

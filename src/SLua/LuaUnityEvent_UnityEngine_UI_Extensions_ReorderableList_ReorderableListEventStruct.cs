@@ -3,7 +3,7 @@ namespace SLua
     using LuaInterface;
     using System;
     using UnityEngine.Events;
-    using UnityEngine.UI.Extensions.ReorderableList;
+    using static UnityEngine.UI.Extensions.ReorderableList;
 
     public class LuaUnityEvent_UnityEngine_UI_Extensions_ReorderableList_ReorderableListEventStruct : LuaObject
     {
