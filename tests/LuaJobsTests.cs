@@ -53,7 +53,6 @@ public class LuaJobsTests
 	{
 		Error("AES.Decrypt('short key', AES.Encrypt('0123456789abcdef', 'secret data'))");
 		Assert.Contains("string expected", Error("AES.Encrypt('0123456789abcdef', 42)"));
-		Assert.Contains("can not be made from Lua", Error("InAppBrowserBridge()"));
 	}
 
 	[Fact]

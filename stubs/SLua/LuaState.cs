@@ -13,7 +13,7 @@ namespace SLua
 		// Runs once in each state: the Lua side of the bindings' calling convention and of their types.
 		const string Boot = @"
 local gc, eq = ...
-local classes, ids = {}, setmetatable({}, {__mode = 'k'})
+local classes = {}
 local function check(ok, ...)
 	if ok then return ... end
 	error((...), 2)
