@@ -24,17 +24,25 @@ public class LuaLogHandler : ILogHandler
 
 	public static void LogReport(string msg)
 	{
-		sb.AppendLine(msg);
-		if (sb.Length > 1024 * 1024)
+		lock (sb)
 		{
-			sb.Remove(0, 1024 * 1024 / 2);
+			sb.AppendLine(msg);
+			if (sb.Length > 1024 * 1024)
+			{
+				sb.Remove(0, 1024 * 1024 / 2);
+			}
 		}
 	}
 	public static void SendReport()
 	{
 		if (sendReport != null)
 		{
-			sendReport(sb.ToString());
+			string report;
+			lock (sb)
+			{
+				report = sb.ToString();
+			}
+			sendReport(report);
 		}
 	}
 

@@ -50,7 +50,7 @@ public class Lua_UnityEngine_Networking_DownloadHandlerTexture : SLua.LuaObject 
     }
 
     public static void reg(System.IntPtr l) {
-        SLua.LuaObject.getTypeTable(l, "DownloadHandlerTexture");
+        SLua.LuaObject.getTypeTable(l, "UnityEngine.Networking.DownloadHandlerTexture");
         SLua.LuaObject.addMember(l, GetContent_s);
         SLua.LuaObject.addMember(l, "texture", get_texture, null, true);
         SLua.LuaObject.createTypeMetatable(l, constructor, typeof(UnityEngine.Networking.DownloadHandlerTexture), typeof(UnityEngine.Networking.DownloadHandler));

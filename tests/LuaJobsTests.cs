@@ -195,9 +195,9 @@ public class LuaJobsTests
 		UnityWebRequest request = new UnityWebRequest();
 		request.downloadHandler = new DownloadHandlerTexture(true);
 		Host.Set(state, "request", request);
-		Assert.Equal(true, Run("return DownloadHandlerTexture().texture ~= nil and DownloadHandlerTexture(true).texture ~= nil"));
-		Assert.Same(((DownloadHandlerTexture)request.downloadHandler).texture, Run("return DownloadHandlerTexture.GetContent(request)"));
-		Assert.Contains("New object failed.", Error("DownloadHandlerTexture(true, 1)"));
+		Assert.Equal(true, Run("return UnityEngine.Networking.DownloadHandlerTexture().texture ~= nil and UnityEngine.Networking.DownloadHandlerTexture(true).texture ~= nil"));
+		Assert.Same(((DownloadHandlerTexture)request.downloadHandler).texture, Run("return UnityEngine.Networking.DownloadHandlerTexture.GetContent(request)"));
+		Assert.Contains("New object failed.", Error("UnityEngine.Networking.DownloadHandlerTexture(true, 1)"));
 	}
 
 	[Fact]
