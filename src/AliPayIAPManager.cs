@@ -22,17 +22,17 @@ public class AliPayIAPManager
         string data = (string)state;
 
         AndroidJavaObject jPayTask = new AndroidJavaObject("com.alipay.sdk.app.PayTask", jo);
-        IntPtr objectjPayTask = jPayTask.GetRawClass();
+        IntPtr payTaskClass = jPayTask.GetRawClass();
         Debug.Log("PayTask.GetRawClass()");
 
         // The signature selects payV2(String, boolean) returning a Map.
-        IntPtr methodResult = AndroidJNI.GetMethodID(objectjPayTask, "payV2", "(Ljava/lang/String;Z)Ljava/util/Map;");
+        IntPtr payV2Method = AndroidJNI.GetMethodID(payTaskClass, "payV2", "(Ljava/lang/String;Z)Ljava/util/Map;");
         Debug.Log("GetMethodId()");
 
 
         // Passes true as the boolean and discards the returned Map.
         AndroidJNI.CallObjectMethod(jPayTask.GetRawObject(),
-                                methodResult,
+                                payV2Method,
                                 new jvalue[] { new jvalue() { l = AndroidJNI.NewStringUTF(data) }, new jvalue() { z = true } });
         Debug.Log("CallObjectMethod()");
     } 
