@@ -31,7 +31,7 @@ public class Lua_UnityEngine_Networking_DownloadHandlerTexture : SLua.LuaObject 
             SLua.LuaObject.checkType<UnityEngine.Networking.UnityWebRequest>(l, 1, out a1);
             UnityEngine.Texture2D o = UnityEngine.Networking.DownloadHandlerTexture.GetContent(a1);
             SLua.LuaObject.pushValue(l, true);
-            SLua.LuaObject.pushValue(l, (UnityEngine.Object)o);
+            SLua.LuaObject.pushValue(l, o);
             return 2;
         } catch (System.Exception e) {
             return SLua.LuaObject.error(l, e);
@@ -42,7 +42,7 @@ public class Lua_UnityEngine_Networking_DownloadHandlerTexture : SLua.LuaObject 
         try {
             UnityEngine.Networking.DownloadHandlerTexture self = (UnityEngine.Networking.DownloadHandlerTexture)SLua.LuaObject.checkSelf(l);
             SLua.LuaObject.pushValue(l, true);
-            SLua.LuaObject.pushValue(l, (UnityEngine.Object)self.texture);
+            SLua.LuaObject.pushValue(l, self.texture);
             return 2;
         } catch (System.Exception e) {
             return SLua.LuaObject.error(l, e);

@@ -16,7 +16,7 @@ public class Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule : SLua.LuaObj
             self = new UnityEngine.ParticleSystem.SizeOverLifetimeModule();
             // The leading true marks success. The return count of 2 covers it plus the new module.
             SLua.LuaObject.pushValue(l, true);
-            SLua.LuaObject.pushValue(l, (object)self);
+            SLua.LuaObject.pushValue(l, self);
             return 2;
         } catch (System.Exception e) {
             // Any exception is turned into a Lua error here, so it does not propagate back into
@@ -48,7 +48,7 @@ public class Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule : SLua.LuaObj
             self.enabled = v;
             // Because self is a copy, the assignment above reaches the Lua-held module only when
             // setBack stores it again at index 1. Without this line the change would be lost.
-            SLua.LuaObject.setBack(l, (object)self);
+            SLua.LuaObject.setBack(l, self);
             SLua.LuaObject.pushValue(l, true);
             // Only the success flag is returned, because a setter yields no value.
             return 1;
@@ -62,9 +62,7 @@ public class Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule : SLua.LuaObj
             UnityEngine.ParticleSystem.SizeOverLifetimeModule self;
             SLua.LuaObject.checkValueType<UnityEngine.ParticleSystem.SizeOverLifetimeModule>(l, 1, out self);
             SLua.LuaObject.pushValue(l, true);
-            // The cast sends the MinMaxCurve struct through the object overload of pushValue. Bool
-            // properties such as enabled use their own overload.
-            SLua.LuaObject.pushValue(l, (object)self.size);
+            SLua.LuaObject.pushValue(l, self.size);
             return 2;
         } catch (System.Exception e) {
             return SLua.LuaObject.error(l, e);
@@ -78,7 +76,7 @@ public class Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule : SLua.LuaObj
             UnityEngine.ParticleSystem.MinMaxCurve v;
             SLua.LuaObject.checkValueType<UnityEngine.ParticleSystem.MinMaxCurve>(l, 2, out v);
             self.size = v;
-            SLua.LuaObject.setBack(l, (object)self);
+            SLua.LuaObject.setBack(l, self);
             SLua.LuaObject.pushValue(l, true);
             return 1;
         } catch (System.Exception e) {
@@ -91,7 +89,7 @@ public class Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule : SLua.LuaObj
             UnityEngine.ParticleSystem.SizeOverLifetimeModule self;
             SLua.LuaObject.checkValueType<UnityEngine.ParticleSystem.SizeOverLifetimeModule>(l, 1, out self);
             SLua.LuaObject.pushValue(l, true);
-            SLua.LuaObject.pushValue(l, (object)self.x);
+            SLua.LuaObject.pushValue(l, self.x);
             return 2;
         } catch (System.Exception e) {
             return SLua.LuaObject.error(l, e);
@@ -105,7 +103,7 @@ public class Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule : SLua.LuaObj
             UnityEngine.ParticleSystem.MinMaxCurve v;
             SLua.LuaObject.checkValueType<UnityEngine.ParticleSystem.MinMaxCurve>(l, 2, out v);
             self.x = v;
-            SLua.LuaObject.setBack(l, (object)self);
+            SLua.LuaObject.setBack(l, self);
             SLua.LuaObject.pushValue(l, true);
             return 1;
         } catch (System.Exception e) {
@@ -118,7 +116,7 @@ public class Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule : SLua.LuaObj
             UnityEngine.ParticleSystem.SizeOverLifetimeModule self;
             SLua.LuaObject.checkValueType<UnityEngine.ParticleSystem.SizeOverLifetimeModule>(l, 1, out self);
             SLua.LuaObject.pushValue(l, true);
-            SLua.LuaObject.pushValue(l, (object)self.y);
+            SLua.LuaObject.pushValue(l, self.y);
             return 2;
         } catch (System.Exception e) {
             return SLua.LuaObject.error(l, e);
@@ -132,7 +130,7 @@ public class Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule : SLua.LuaObj
             UnityEngine.ParticleSystem.MinMaxCurve v;
             SLua.LuaObject.checkValueType<UnityEngine.ParticleSystem.MinMaxCurve>(l, 2, out v);
             self.y = v;
-            SLua.LuaObject.setBack(l, (object)self);
+            SLua.LuaObject.setBack(l, self);
             SLua.LuaObject.pushValue(l, true);
             return 1;
         } catch (System.Exception e) {
@@ -145,7 +143,7 @@ public class Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule : SLua.LuaObj
             UnityEngine.ParticleSystem.SizeOverLifetimeModule self;
             SLua.LuaObject.checkValueType<UnityEngine.ParticleSystem.SizeOverLifetimeModule>(l, 1, out self);
             SLua.LuaObject.pushValue(l, true);
-            SLua.LuaObject.pushValue(l, (object)self.z);
+            SLua.LuaObject.pushValue(l, self.z);
             return 2;
         } catch (System.Exception e) {
             return SLua.LuaObject.error(l, e);
@@ -159,7 +157,7 @@ public class Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule : SLua.LuaObj
             UnityEngine.ParticleSystem.MinMaxCurve v;
             SLua.LuaObject.checkValueType<UnityEngine.ParticleSystem.MinMaxCurve>(l, 2, out v);
             self.z = v;
-            SLua.LuaObject.setBack(l, (object)self);
+            SLua.LuaObject.setBack(l, self);
             SLua.LuaObject.pushValue(l, true);
             return 1;
         } catch (System.Exception e) {
@@ -186,7 +184,7 @@ public class Lua_UnityEngine_ParticleSystem_SizeOverLifetimeModule : SLua.LuaObj
             bool v;
             SLua.LuaObject.checkType(l, 2, out v);
             self.separateAxes = v;
-            SLua.LuaObject.setBack(l, (object)self);
+            SLua.LuaObject.setBack(l, self);
             SLua.LuaObject.pushValue(l, true);
             return 1;
         } catch (System.Exception e) {
