@@ -10,7 +10,7 @@ public class EngineTests
 	LuaState state = Host.NewState();
 
 	[Fact]
-	public void J12_ImageUploaderHandsThePickedPathToLua()
+	public void ImageUploaderHandsThePickedPathToLua()
 	{
 		GameObject go = new GameObject("ImageUploader");
 		ImageUploader uploader = go.AddComponent<ImageUploader>();
@@ -49,7 +49,7 @@ public class EngineTests
 	}
 
 	[Fact]
-	public void J13_GradientColoursTheQuad()
+	public void GradientColoursTheQuad()
 	{
 		// Corners (0,0) (0,50) (100,50) (100,0); start white (255) at the top or right, end black (0) at the bottom or left.
 		Assert.Equal(new byte[] { 0, 255, 255, 0 }, Reds(Gradient.Type.Vertical, 0));
@@ -62,7 +62,7 @@ public class EngineTests
 	}
 
 	[Fact]
-	public void J14_ErrorsHandTheReportToLua()
+	public void ErrorsHandTheReportToLua()
 	{
 		List<string> printed = Host.Logs(() =>
 		{
@@ -82,7 +82,7 @@ public class EngineTests
 	}
 
 	[Fact]
-	public void J14_ReportDropsItsOldestHalfPastOneMegabyte()
+	public void ReportDropsItsOldestHalfPastOneMegabyte()
 	{
 		state.doString("LuaLogHandler.SetSendReport = function(r) report = r end"
 			+ " LuaLogHandler.LogReport(string.rep('A', 600000)) LuaLogHandler.LogReport(string.rep('B', 600000)) LuaLogHandler.SendReport()");

@@ -24,14 +24,14 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J1_EveryBindingReachesLua()
+	public void EveryBindingReachesLua()
 	{
 		Assert.Equal(true, Run("return type(AES) == 'table' and type(System.IO.File) == 'table' and type(Kochava.Tracker) == 'table'"
 			+ " and type(UnityEngine.ParticleSystem.SizeOverLifetimeModule) == 'table' and type(SLua.LuaUnityEvent_int_string) == 'table'"));
 	}
 
 	[Fact]
-	public void J1_ExampleLogsALuaErrorAndFails()
+	public void ExampleLogsALuaErrorAndFails()
 	{
 		string script = Path.GetTempFileName();
 		File.WriteAllText(script, "error('no such level')");
@@ -42,21 +42,21 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J2_AesRoundTrip()
+	public void AesRoundTrip()
 	{
 		Assert.Equal(true, Run("local c = AES.Encrypt('0123456789abcdef', 'secret data')"
 			+ " return c ~= 'secret data' and AES.Decrypt('0123456789abcdef', c) == 'secret data'"));
 	}
 
 	[Fact]
-	public void J2_WrongKeyOrArgumentsAreLuaErrors()
+	public void WrongKeyOrArgumentsAreLuaErrors()
 	{
 		Error("AES.Decrypt('short key', AES.Encrypt('0123456789abcdef', 'secret data'))");
 		Assert.Contains("string expected", Error("AES.Encrypt('0123456789abcdef', 42)"));
 	}
 
 	[Fact]
-	public void J3_ByteBufferStreamReadsWhatWasWritten()
+	public void ByteBufferStreamReadsWhatWasWritten()
 	{
 		Assert.Equal("4 2 0", Run("local s = ByteBufferStream() s:Write('abcdef', 0, 6)"
 			+ " return s:Read('....', 0, 4) .. ' ' .. s:Read('....', 0, 4) .. ' ' .. s:Read('....', 0, 4)"));
@@ -65,7 +65,7 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J4_AccountSignIn()
+	public void AccountSignIn()
 	{
 		string id = new GameCenterPlatform().localUser.id;
 		Assert.Equal(false, Run("return AccountManager.Initialized"));
@@ -82,13 +82,13 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J5_AccountTypes()
+	public void AccountTypes()
 	{
 		Assert.Equal(true, Run("return AccountType.QQ == 3 and AccountType.TYPE10 == 20"));
 	}
 
 	[Fact]
-	public void J6_StoragePermission()
+	public void StoragePermission()
 	{
 		Assert.Equal(false, Run("return EggPermission.CheckPermissions()"));
 		List<string> logs = Host.Logs(() => Run("EggPermission.ShowPermissionDialog('May we read your photos?', 'Denied', 'OK')"));
@@ -98,7 +98,7 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J7_InAppBrowserWithDisplayOptions()
+	public void InAppBrowserWithDisplayOptions()
 	{
 		Assert.Equal("Help true", Run("local o = DisplayOptions() o.pageTitle = 'Help' o.hidesTopBar = true"
 			+ " return o.pageTitle .. ' ' .. tostring(o.hidesTopBar)"));
@@ -112,7 +112,7 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J8_InAppBrowserCallbacks()
+	public void InAppBrowserCallbacks()
 	{
 		InAppBrowserBridge bridge = new GameObject("browser").AddComponent<InAppBrowserBridge>();
 		InAppBrowserBridge.BrowserLoadingWithErrorCallback withError = new InAppBrowserBridge.BrowserLoadingWithErrorCallback();
@@ -128,7 +128,7 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J15_GameCenterLogin()
+	public void GameCenterLogin()
 	{
 		Assert.Equal("GameCenter authentication is only available for iOS true", Run("local r"
 			+ " Online.GameCenterLogin.funcFailed = function(reason) r = reason end"
@@ -138,7 +138,7 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J16_ScriptBundle()
+	public void ScriptBundle()
 	{
 		MemoryStream packed = new MemoryStream();
 		foreach (KeyValuePair<string, string> file in new Dictionary<string, string> { { "main.lua", "print(1)" }, { "ui/menu.lua", "return {}" } })
@@ -158,7 +158,7 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J18_UnityEventListenersFromLua()
+	public void UnityEventListenersFromLua()
 	{
 		UnityEvent<int, string> scored = new UnityEvent<int, string>();
 		Host.Set(state, "scored", scored);
@@ -178,7 +178,7 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J19_SizeOverLifetimeModule()
+	public void SizeOverLifetimeModule()
 	{
 		Host.Set(state, "curve", new ParticleSystem.MinMaxCurve(2.5f));
 		object module = Run("local m = UnityEngine.ParticleSystem.SizeOverLifetimeModule()"
@@ -190,7 +190,7 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J20_DownloadHandlerTexture()
+	public void DownloadHandlerTexture()
 	{
 		UnityWebRequest request = new UnityWebRequest();
 		request.downloadHandler = new DownloadHandlerTexture(true);
@@ -201,7 +201,7 @@ public class LuaJobsTests
 	}
 
 	[Fact]
-	public void J21_AbsClassField()
+	public void AbsClassField()
 	{
 		AbsClass obj = new AbsClass();
 		Host.Set(state, "obj", obj);

@@ -10,7 +10,7 @@ public class PaymentTests
 	LuaState state = Host.NewState();
 
 	[Fact]
-	public void J9_AliPayPaysTheOrder()
+	public void AliPayPaysTheOrder()
 	{
 		List<string> logs = Host.Logs(() => state.doString("AliPayIAPManager.SendRequest('out_trade_no=42&total=6.00')"));
 		Assert.Contains("Log: new com.alipay.sdk.app.PayTask(com.unity3d.player.UnityPlayer.currentActivity)", logs);
@@ -19,7 +19,7 @@ public class PaymentTests
 	}
 
 	[Fact]
-	public void J10_WeChatSendsThePayRequestOnTheUiThread()
+	public void WeChatSendsThePayRequestOnTheUiThread()
 	{
 		List<string> logs = Host.Logs(() => state.doString("WeChatIAPManager.RegisterApp('wx123')"
 			+ " local req = System.Collections.Generic.Dictionary_2_string_string()"
@@ -46,7 +46,7 @@ public class PaymentTests
 	}
 
 	[Fact]
-	public void J11_ProductInfoUpdatesNamesAndPriceStrings()
+	public void ProductInfoUpdatesNamesAndPriceStrings()
 	{
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		StartStore();
@@ -59,7 +59,7 @@ public class PaymentTests
 	}
 
 	[Fact]
-	public void J11_PaymentRepliesReachTheGame()
+	public void PaymentRepliesReachTheGame()
 	{
 		StartStore();
 		store.SendMessage("PaymentResponse", "{\"method\":\"request_payment\",\"result\":{\"code\":\"0000\",\"message\":\"ok\",\"txid\":\"TX-77\","

@@ -8,7 +8,7 @@ using Xunit;
 public class ResourcePackerTests
 {
 	[Fact]
-	public void J17_UnpackGivesBackWhatWasPacked()
+	public void UnpackGivesBackWhatWasPacked()
 	{
 		byte[] data = Encoding.UTF8.GetBytes(string.Join(",", Enumerable.Range(0, 2000)));
 		byte[] packed = ResourcePacker.Pack(data);
